@@ -137,11 +137,11 @@ namespace Angou10
 				MessageBox.Show(this, "暗号文章を入力してください。", base.Text);
 				return;
 			}
-			marshal_context marshal_context = new marshal_context();
+			marshal_context context = new marshal_context();
 			try
 			{
 				char* p;
-				marshal_context._clean_up_list.AddLast(new UnicodeStringMarshaler(&p, textBox1.Text));
+				context._clean_up_list.AddLast(new UnicodeStringMarshaler(&p, textBox1.Text));
 				honbun_3_2 = honbun(p, 3, 2);
 				honbun_4_2 = honbun(p, 4, 2);
 				honbun_7_0_p_d = honbun(p, 7, 0);
@@ -149,7 +149,7 @@ namespace Angou10
 			}
 			finally
 			{
-				((IDisposable)marshal_context).Dispose();
+				context.Dispose();
 			}
 			new MyForm2().Show(this);
 		}
@@ -171,10 +171,9 @@ namespace Angou10
 			{
 				try
 				{
-					Container container = components;
-					if (container != null)
+					if (components != null)
 					{
-						((IDisposable)container).Dispose();
+						components.Dispose();
 					}
 				}
 				finally

@@ -34,14 +34,13 @@ namespace Angou10
 
 		private void InitializeComponent()
 		{
-			System.Windows.Forms.PictureBox left;
 			Size clientSize = default(Size);
 			SizeF autoScaleDimensions = default(SizeF);
 			Size size = default(Size);
 			Point location = default(Point);
 			ComponentResourceManager componentResourceManager = new ComponentResourceManager(typeof(MyForm1));
-			left = (pictureBox1 = new System.Windows.Forms.PictureBox());
-			((ISupportInitialize)left).BeginInit();
+			pictureBox1 = new System.Windows.Forms.PictureBox();
+			((ISupportInitialize)pictureBox1).BeginInit();
 			SuspendLayout();
 			location = new Point(12, 12);
 			pictureBox1.Location = location;
@@ -72,7 +71,6 @@ namespace Angou10
 			// resizable border.
 			if (base.Owner != null)
 			{
-				_ = base.Owner;
 				FormBorderStyle = FormBorderStyle.FixedSingle;
 				Application.DoEvents();
 			}
@@ -86,10 +84,9 @@ namespace Angou10
 			{
 				try
 				{
-					Container container = components;
-					if (container != null)
+					if (components != null)
 					{
-						((IDisposable)container).Dispose();
+						components.Dispose();
 					}
 				}
 				finally

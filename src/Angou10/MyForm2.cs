@@ -147,10 +147,9 @@ namespace Angou10
 			{
 				try
 				{
-					Container container = components;
-					if (container != null)
+					if (components != null)
 					{
-						((IDisposable)container).Dispose();
+						components.Dispose();
 					}
 				}
 				finally

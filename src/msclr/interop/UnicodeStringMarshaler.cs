@@ -14,8 +14,8 @@ namespace msclr.interop
 		{
 			// Copies the string to unmanaged memory as null-terminated UTF-16; the caller's
 			// pointer is valid until Dispose. A null string gives IntPtr.Zero.
-			IntPtr intPtr = (_ip = Marshal.StringToHGlobalUni(_from_object));
-			*_to_object = (char*)intPtr.ToPointer();
+			_ip = Marshal.StringToHGlobalUni(_from_object);
+			*_to_object = (char*)_ip.ToPointer();
 		}
 
 		private void FreeString()
