@@ -8,7 +8,7 @@ internal static class Module1
 	/// <summary>
 	/// Releases a buffer that the msclr helpers allocated; a null pointer is a no-op.
 	/// </summary>
-	internal unsafe static void any(sbyte* ptr)
+	internal unsafe static void Free(sbyte* ptr)
 	{
 		Marshal.FreeHGlobal((IntPtr)ptr);
 	}

@@ -10,18 +10,18 @@ namespace msclr.interop
 
 		private unsafe void FreeBuffer()
 		{
-			Module1.any(_ptr);
+			Module1.Free(_ptr);
 		}
 
 		/// <param name="disposing">Specifies whether <see langword="Dispose" /> was called.</param>
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual unsafe void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			// Both paths pass _ptr to Module1.any; disposing only decides whether that happens
+			// Both paths pass _ptr to Module1.Free; disposing only decides whether that happens
 			// directly or through FreeBuffer.
 			if (disposing)
 			{
-				Module1.any(_ptr);
+				Module1.Free(_ptr);
 				return;
 			}
 			FreeBuffer();
